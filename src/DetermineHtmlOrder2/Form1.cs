@@ -228,6 +228,7 @@ namespace DetermineHtmlOrder2
 
             readFiles(allFileData);
 
+            permutationList.Clear();
             makePermutationsList(new clsPermutation(), 0, allFileData.Count-1);
             int bestValue = int.MaxValue;
             string bestPermutation = "";

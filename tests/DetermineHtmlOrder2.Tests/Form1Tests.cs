@@ -62,5 +62,15 @@ namespace DetermineHtmlOrder2.Tests
             Assert.Equal(" (error count -10)", start());
         }
 
+        [Fact]
+        public void StartAgainScoresOnlyTheNewFiles()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                start(form, shopPortions);
+                Assert.Equal("1 0 (error count 0)", start(form, "</div>", "<div>"));
+            }
+        }
     }
 }
