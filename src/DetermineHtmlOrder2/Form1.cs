@@ -110,7 +110,7 @@ namespace DetermineHtmlOrder2
                 if (value == ' ')
                 {
                     data.dataType = clsData.dataTypeEnum.Attribute;
-                    while (value != '>' && value != '/')
+                    while (value != '>' && (value != '/' || sr.Peek() != '>'))
                     {
                         if (sr.Peek() < 0)
                         {
@@ -119,7 +119,7 @@ namespace DetermineHtmlOrder2
                             return numberOfTags;
                         }
                         value = sr.Read();
-                        if (value != '>' && value != '/') data.data += Convert.ToChar(value).ToString();
+                        if (value != '>' && (value != '/' || sr.Peek() != '>')) data.data += Convert.ToChar(value).ToString();
                     }
                     fileData.Add(data);
                     data = new clsData();

@@ -51,6 +51,7 @@ namespace DetermineHtmlOrder2.Tests
         [InlineData("<p>x", "0 (error count 10)")]
         [InlineData("x</p>", "0 (error count 10)")]
         [InlineData("<p>a<br/>b<br />c<img src=\"a.png\"/><a href=\"#\">d</a></p>", "0 (error count 0)")]
+        [InlineData("<p><a href=\"http://example.org/a\">d</a></p>", "0 (error count 0)")]
         public void StartScoresTenForEachMismatchedTag(string page, string expected)
         {
             Assert.Equal(expected, start(page));
