@@ -22,9 +22,7 @@ namespace DetermineHtmlOrder2
 
         private string getFilename(int number)
         {
-            string output;
-            output = tbFilenamePrefix.Text + "-" + number.ToString() + ".html";
-            return output;
+            return tbFilenamePrefix.Text + "-" + number.ToString() + ".html";
         }
 
         private int convertToClsData(StringReader sr, List<clsData> fileData)
